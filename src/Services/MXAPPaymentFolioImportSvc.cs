@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.Xml;
 using Erp.Tablesets;
 using Ice.Data;
 
@@ -56,17 +58,88 @@ namespace Erp.Services.BO
 
         public MXAPPaymentFolioImportTableset ParseXmls(MXAPPaymentFolioImportTableset ds, string[] filenames)
         {
-            throw new NotSupportedException();
+            MXAPPaymentFolioImportParamRow param = ParamRow(ds);
+            foreach (string filename in filenames)
+            {
+                ds.PaymentXmlFile.RemoveAll(f => Same(f.FileName, filename));
+                ds.APPaymentFolioImport.RemoveAll(a => Same(a.FileName, filename));
+                PaymentXmlFileRow file = new PaymentXmlFileRow { FileName = filename };
+                ds.PaymentXmlFile.Add(file);
+                try
+                {
+                    ReadFile(param, file);
+                }
+                catch (Exception exc)
+                {
+                    file.ErrorMessage = exc.Message;
+                    continue;
+                }
+                List<APPayment> candidates = Candidates(param, file);
+                foreach (APPayment payment in candidates)
+                {
+                    ds.APPaymentFolioImport.Add(new APPaymentFolioImportRow
+                    {
+                        FileName = filename,
+                        HeadNum = payment.HeadNum,
+                        CheckAmt = payment.CheckAmt,
+                        CheckDate = payment.CheckDate,
+                        CheckNum = payment.CheckNum,
+                        PayMethod = payment.PayMethod,
+                        SupplierTaxId = file.SupplierTaxId,
+                        FiscalFolio = file.FiscalFolio,
+                    });
+                }
+                if (candidates.Count == 1)
+                {
+                    file.HeadNum = candidates[0].HeadNum;
+                    file.IsMatched = true;
+                }
+                else
+                {
+                    file.ErrorMessage = candidates.Count == 0
+                        ? "No AP payment matches the file."
+                        : string.Format("{0} AP payments match the file: choose one.", candidates.Count);
+                }
+            }
+            return ds;
         }
 
         public MXAPPaymentFolioImportTableset OnMatchedChanged(MXAPPaymentFolioImportTableset ds, bool newIsMatched, string filename)
         {
-            throw new NotSupportedException();
+            PaymentXmlFileRow file = ds.PaymentXmlFile.FirstOrDefault(f => Same(f.FileName, filename));
+            if (file == null)
+            {
+                throw Fault("The file {0} was not parsed.", filename);
+            }
+            if (newIsMatched)
+            {
+                if (!ds.APPaymentFolioImport.Any(a => Same(a.FileName, file.FileName) && a.HeadNum == file.HeadNum))
+                {
+                    throw Fault("AP payment {0} does not match the file {1}.", file.HeadNum, filename);
+                }
+                foreach (PaymentXmlFileRow other in ds.PaymentXmlFile.Where(f => f != file && f.IsMatched && f.HeadNum == file.HeadNum))
+                {
+                    other.IsMatched = false;
+                }
+                file.ErrorMessage = string.Empty;
+            }
+            file.IsMatched = newIsMatched;
+            return ds;
         }
 
         public int UpdateFiscalFolio(MXAPPaymentFolioImportTableset ds)
         {
-            throw new NotSupportedException();
+            int updated = 0;
+            foreach (PaymentXmlFileRow file in ds.PaymentXmlFile.Where(f => f.IsMatched))
+            {
+                APPayment payment = Database.APPayments.FirstOrDefault(p => Same(p.Company, _company) && p.HeadNum == file.HeadNum);
+                if (payment != null)
+                {
+                    payment.FiscalFolio = file.FiscalFolio;
+                    updated++;
+                }
+            }
+            return updated;
         }
 
         public MXAPPaymentFolioImportTableset GetByID(string company, string userID)
@@ -189,6 +262,62 @@ namespace Erp.Services.BO
                 throw Fault("The dataset holds no parameter row.");
             }
             return row;
+        }
+
+        /// <summary>Reads the file's values at the parameters' XPaths: the tax id and folio always, the others where used.</summary>
+        private static void ReadFile(MXAPPaymentFolioImportParamRow param, PaymentXmlFileRow file)
+        {
+            XmlDocument document = new XmlDocument();
+            document.Load(file.FileName);
+            XmlNamespaceManager namespaces = new XmlNamespaceManager(document.NameTable);
+            foreach (XmlElement element in document.GetElementsByTagName("*"))
+            {
+                foreach (XmlAttribute attribute in element.Attributes)
+                {
+                    if (attribute.Prefix == "xmlns")
+                    {
+                        namespaces.AddNamespace(attribute.LocalName, attribute.Value);
+                    }
+                }
+            }
+            Func<string, string> read = xpath =>
+            {
+                XmlNode node = document.SelectSingleNode(xpath, namespaces);
+                if (node == null)
+                {
+                    throw new FormatException(string.Format("The file has no value at {0}.", xpath));
+                }
+                return node.Value ?? node.InnerText;
+            };
+            file.SupplierTaxId = read(param.SupTaxIdXPath);
+            file.FiscalFolio = read(param.FiscalFolioXPath);
+            if (param.PayDateIsUsed)
+            {
+                file.CheckDate = DateTime.Parse(read(param.PayDateXPath), CultureInfo.InvariantCulture);
+            }
+            if (param.PayMethodIsUsed)
+            {
+                file.PayMethod = read(param.PayMethodXPath);
+            }
+            if (param.CheckAmtIsUsed)
+            {
+                file.CheckAmt = decimal.Parse(read(param.CheckAmtXPath), NumberStyles.Number, CultureInfo.InvariantCulture);
+            }
+            if (param.CheckNumIsUsed)
+            {
+                file.CheckNum = int.Parse(read(param.CheckNumXPath), NumberStyles.Integer, CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>The company's payments to the vendor of the file's tax id that agree with each value used.</summary>
+        private List<APPayment> Candidates(MXAPPaymentFolioImportParamRow param, PaymentXmlFileRow file)
+        {
+            List<int> vendors = Database.Vendors.Where(v => Same(v.Company, _company) && Same(v.TaxPayerID, file.SupplierTaxId)).Select(v => v.VendorNum).ToList();
+            return Database.APPayments.Where(p => Same(p.Company, _company) && vendors.Contains(p.VendorNum)
+                && (!param.PayDateIsUsed || (p.CheckDate.HasValue && p.CheckDate.Value.Date == file.CheckDate.Value.Date))
+                && (!param.PayMethodIsUsed || Same(p.PayMethod, file.PayMethod))
+                && (!param.CheckAmtIsUsed || p.CheckAmt == file.CheckAmt)
+                && (!param.CheckNumIsUsed || p.CheckNum == file.CheckNum)).ToList();
         }
 
         private static MXAPPaymentFolioImportTableset Tableset(IEnumerable<MXAPPaymentFolioImportParamRow> rows)
