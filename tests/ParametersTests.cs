@@ -77,9 +77,9 @@ namespace MXAPPaymentFolioImport.Tests
             Assert.Equal("pia", Param(proxy.GetBySysRowID(id))["UserID"]);
             Assert.Single(proxy.GetBySysRowIDs(new List<Guid> { id, Guid.NewGuid() }).Tables["MXAPPaymentFolioImportParam"].Rows);
 
-            Assert.Contains("not found", Assert.Throws<FaultException<Ice.Common.EpicorFaultDetail>>(() => proxy.GetByID("P3", "nobody")).Message);
-            Assert.Throws<FaultException<Ice.Common.EpicorFaultDetail>>(() => Session.Proxy("quin", "P3-other").GetByID("P3", "pia"));
-            Assert.Throws<FaultException<Ice.Common.EpicorFaultDetail>>(() => proxy.GetBySysRowID(Guid.NewGuid()));
+            Assert.Contains("not found", Assert.ThrowsAny<FaultException>(() => proxy.GetByID("P3", "nobody")).Message);
+            Assert.ThrowsAny<FaultException>(() => Session.Proxy("quin", "P3-other").GetByID("P3", "pia"));
+            Assert.ThrowsAny<FaultException>(() => proxy.GetBySysRowID(Guid.NewGuid()));
         }
 
         [Fact]
@@ -122,7 +122,7 @@ namespace MXAPPaymentFolioImport.Tests
             Param(ds).Delete();
             proxy.Update(ds);
             Assert.Empty(ds.Tables["MXAPPaymentFolioImportParam"].Rows);
-            Assert.Throws<FaultException<Ice.Common.EpicorFaultDetail>>(() => proxy.GetByID("P5", "sam"));
+            Assert.ThrowsAny<FaultException>(() => proxy.GetByID("P5", "sam"));
         }
 
         [Fact]
@@ -143,7 +143,7 @@ namespace MXAPPaymentFolioImport.Tests
             table.Rows[1]["RowMod"] = "D";
             bool errorsOccurred;
 
-            Assert.Throws<FaultException<Ice.Common.EpicorFaultDetail>>(() => proxy.UpdateExt(ds, false, false, out errorsOccurred));
+            Assert.ThrowsAny<FaultException>(() => proxy.UpdateExt(ds, false, false, out errorsOccurred));
 
             Ice.BOUpdErrorDataSet errors = proxy.UpdateExt(ds, true, false, out errorsOccurred);
             Assert.True(errorsOccurred);

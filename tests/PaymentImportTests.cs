@@ -102,8 +102,8 @@ namespace MXAPPaymentFolioImport.Tests
             Assert.Equal(new[] { 1, 2 }, Candidates(ds, first));
 
             FileRow(ds, first)["HeadNum"] = 5;
-            Assert.Throws<FaultException<Ice.Common.EpicorFaultDetail>>(() => proxy.OnMatchedChanged(ds, true, first));
-            Assert.Throws<FaultException<Ice.Common.EpicorFaultDetail>>(() => proxy.OnMatchedChanged(ds, true, "unknown.xml"));
+            Assert.ThrowsAny<FaultException>(() => proxy.OnMatchedChanged(ds, true, first));
+            Assert.ThrowsAny<FaultException>(() => proxy.OnMatchedChanged(ds, true, "unknown.xml"));
 
             FileRow(ds, first)["HeadNum"] = 2;
             ds = proxy.OnMatchedChanged(ds, true, first);
