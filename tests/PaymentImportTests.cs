@@ -143,7 +143,9 @@ namespace MXAPPaymentFolioImport.Tests
             MXAPPaymentFolioImportImpl proxy = Company("X5", (10m, 51), (20m, 52), (20m, 52));
             string matched = Receipt("10", "51", "UUID-X5-A");
             string unmatched = Receipt("20", "52", "UUID-X5-B");
-            MXAPPaymentFolioImportDataSet ds = proxy.ParseXmls(Parameters(proxy), new[] { matched, unmatched });
+            string earlier = Receipt("10", "51", "UUID-X5-C");
+            MXAPPaymentFolioImportDataSet ds = proxy.ParseXmls(Parameters(proxy), new[] { earlier, matched, unmatched });
+            Assert.False((bool)FileRow(ds, earlier)["IsMatched"]);
 
             Assert.Equal(1, proxy.UpdateFiscalFolio(ds));
 

@@ -92,7 +92,7 @@ namespace Erp.Services.BO
                 if (candidates.Count == 1)
                 {
                     file.HeadNum = candidates[0].HeadNum;
-                    file.IsMatched = true;
+                    OnMatchedChanged(ds, true, filename);
                 }
                 else
                 {
