@@ -74,6 +74,7 @@ namespace MXAPPaymentFolioImport.Tests
             Assert.Equal("//tfd:TimbreFiscalDigital/@UUID", byID["FiscalFolioXPath"]);
             Guid id = (Guid)byID["SysRowID"];
             Assert.NotEqual(Guid.Empty, id);
+            proxy.SaveDefaults(proxy.GetNewParameters());
             Assert.Equal("pia", Param(proxy.GetBySysRowID(id))["UserID"]);
             Assert.Single(proxy.GetBySysRowIDs(new List<Guid> { id, Guid.NewGuid() }).Tables["MXAPPaymentFolioImportParam"].Rows);
 

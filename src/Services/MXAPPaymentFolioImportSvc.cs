@@ -342,18 +342,21 @@ namespace Erp.Services.BO
             to.CheckNumIsUsed = from.CheckNumIsUsed;
         }
 
-        /// <summary>Saves the row as the company's row of its user: a new SysRowID when it has none, RowMod cleared.</summary>
+        /// <summary>
+        /// Saves the row as the company's row of its user: when it has no SysRowID, that of the row saved
+        /// before, else a new one; RowMod cleared.
+        /// </summary>
         private void Save(MXAPPaymentFolioImportParamRow row)
         {
             row.Company = _company;
             row.RowMod = string.Empty;
+            SavedParameters saved = Database.SavedParameters.FirstOrDefault(s => IsKey(s, row.UserID));
             if (row.SysRowID == Guid.Empty)
             {
-                row.SysRowID = Guid.NewGuid();
+                row.SysRowID = saved == null ? Guid.NewGuid() : Load(saved).SysRowID;
             }
             MemoryStream stream = new MemoryStream();
             row.Serialize(stream);
-            SavedParameters saved = Database.SavedParameters.FirstOrDefault(s => IsKey(s, row.UserID));
             if (saved == null)
             {
                 saved = new SavedParameters { Company = _company, UserID = row.UserID };
