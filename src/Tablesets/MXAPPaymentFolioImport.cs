@@ -124,7 +124,7 @@ namespace Erp.Tablesets {
                 value = Math.Round(value, 3, MidpointRounding.AwayFromZero);
                 this._CheckAmt = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(0, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.CheckAmt, true);
                 }
             }
         }
@@ -132,7 +132,7 @@ namespace Erp.Tablesets {
         public void SetCheckAmtUnspecified() {
             this._CheckAmt = default(decimal);
             if (_trackChanges) {
-                base.SetSpecifiedProperty(0, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.CheckAmt, false);
             }
         }
 
@@ -145,7 +145,7 @@ namespace Erp.Tablesets {
             set {
                 this._CheckDate = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(1, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.CheckDate, true);
                 }
             }
         }
@@ -153,7 +153,7 @@ namespace Erp.Tablesets {
         public void SetCheckDateUnspecified() {
             this._CheckDate = default(System.Nullable<DateTime>);
             if (_trackChanges) {
-                base.SetSpecifiedProperty(1, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.CheckDate, false);
             }
         }
 
@@ -166,7 +166,7 @@ namespace Erp.Tablesets {
             set {
                 this._CheckNum = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(2, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.CheckNum, true);
                 }
             }
         }
@@ -174,7 +174,7 @@ namespace Erp.Tablesets {
         public void SetCheckNumUnspecified() {
             this._CheckNum = 0;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(2, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.CheckNum, false);
             }
         }
 
@@ -187,7 +187,7 @@ namespace Erp.Tablesets {
             set {
                 this._ErrorMessage = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(3, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.ErrorMessage, true);
                 }
             }
         }
@@ -195,7 +195,7 @@ namespace Erp.Tablesets {
         public void SetErrorMessageUnspecified() {
             this._ErrorMessage = string.Empty;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(3, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.ErrorMessage, false);
             }
         }
 
@@ -208,7 +208,7 @@ namespace Erp.Tablesets {
             set {
                 this._FileName = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(4, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.FileName, true);
                 }
             }
         }
@@ -216,7 +216,7 @@ namespace Erp.Tablesets {
         public void SetFileNameUnspecified() {
             this._FileName = string.Empty;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(4, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.FileName, false);
             }
         }
 
@@ -229,7 +229,7 @@ namespace Erp.Tablesets {
             set {
                 this._FiscalFolio = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(5, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.FiscalFolio, true);
                 }
             }
         }
@@ -237,7 +237,7 @@ namespace Erp.Tablesets {
         public void SetFiscalFolioUnspecified() {
             this._FiscalFolio = string.Empty;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(5, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.FiscalFolio, false);
             }
         }
 
@@ -250,7 +250,7 @@ namespace Erp.Tablesets {
             set {
                 this._HeadNum = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(6, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.HeadNum, true);
                 }
             }
         }
@@ -258,7 +258,7 @@ namespace Erp.Tablesets {
         public void SetHeadNumUnspecified() {
             this._HeadNum = 1;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(6, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.HeadNum, false);
             }
         }
 
@@ -271,7 +271,7 @@ namespace Erp.Tablesets {
             set {
                 this._IsMatched = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(7, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.IsMatched, true);
                 }
             }
         }
@@ -279,7 +279,7 @@ namespace Erp.Tablesets {
         public void SetIsMatchedUnspecified() {
             this._IsMatched = false;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(7, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.IsMatched, false);
             }
         }
 
@@ -292,7 +292,7 @@ namespace Erp.Tablesets {
             set {
                 this._PayMethod = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(8, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.PayMethod, true);
                 }
             }
         }
@@ -300,7 +300,7 @@ namespace Erp.Tablesets {
         public void SetPayMethodUnspecified() {
             this._PayMethod = string.Empty;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(8, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.PayMethod, false);
             }
         }
 
@@ -313,7 +313,7 @@ namespace Erp.Tablesets {
             set {
                 this._SupplierTaxId = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(9, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.SupplierTaxId, true);
                 }
             }
         }
@@ -321,7 +321,7 @@ namespace Erp.Tablesets {
         public void SetSupplierTaxIdUnspecified() {
             this._SupplierTaxId = string.Empty;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(9, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.SupplierTaxId, false);
             }
         }
 
@@ -334,7 +334,7 @@ namespace Erp.Tablesets {
             set {
                 this._SysRowID = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(10, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.SysRowID, true);
                 }
             }
         }
@@ -342,7 +342,7 @@ namespace Erp.Tablesets {
         public void SetSysRowIDUnspecified() {
             this._SysRowID = System.Guid.Empty;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(10, false);
+                base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.SysRowID, false);
             }
         }
 
@@ -355,7 +355,7 @@ namespace Erp.Tablesets {
             set {
                 this._RowMod = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(11, true);
+                    base.SetSpecifiedProperty((int)PaymentXmlFileRowColumnName.RowMod, true);
                 }
             }
         }
@@ -623,7 +623,7 @@ namespace Erp.Tablesets {
             set {
                 this._SysRowID = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(0, true);
+                    base.SetSpecifiedProperty((int)MXAPPaymentFolioImportListRowColumnName.SysRowID, true);
                 }
             }
         }
@@ -631,7 +631,7 @@ namespace Erp.Tablesets {
         public void SetSysRowIDUnspecified() {
             this._SysRowID = System.Guid.Empty;
             if (_trackChanges) {
-                base.SetSpecifiedProperty(0, false);
+                base.SetSpecifiedProperty((int)MXAPPaymentFolioImportListRowColumnName.SysRowID, false);
             }
         }
 
@@ -644,7 +644,7 @@ namespace Erp.Tablesets {
             set {
                 this._RowMod = value;
                 if (_trackChanges) {
-                    base.SetSpecifiedProperty(1, true);
+                    base.SetSpecifiedProperty((int)MXAPPaymentFolioImportListRowColumnName.RowMod, true);
                 }
             }
         }
