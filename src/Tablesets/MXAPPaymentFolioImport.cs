@@ -44,7 +44,7 @@ namespace Erp.Tablesets {
         public override Ice.FindByPKDelegate DataRowExistsInTable {
             get {
                 return delegate(Ice.IIceTable xTable, System.Data.DataRow dr) {
-                    return ((PaymentXmlFileTable)(object)xTable).Any(rr=>string.Equals(rr.FileName, ((string)(dr["FileName"])), StringComparison.OrdinalIgnoreCase));
+                    return ((PaymentXmlFileTable)xTable).Any(rr=>string.Equals(rr.FileName, (string)dr["FileName"], StringComparison.OrdinalIgnoreCase));
                 };
             }
         }

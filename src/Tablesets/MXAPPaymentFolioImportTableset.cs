@@ -26,7 +26,7 @@ namespace Erp.Tablesets
             {
                 if(_tables == null)
                 {
-                    _tables = new System.Collections.Generic.List<Ice.IIceTable>(){(Ice.IIceTable)MXAPPaymentFolioImportParam, (Ice.IIceTable)APPaymentFolioImport, (Ice.IIceTable)PaymentXmlFile};
+                    _tables = new System.Collections.Generic.List<Ice.IIceTable>(){MXAPPaymentFolioImportParam, APPaymentFolioImport, PaymentXmlFile};
                 }
                 return _tables;
             }
@@ -37,9 +37,9 @@ namespace Erp.Tablesets
         {
             get
             {
-                if((object)_MXAPPaymentFolioImportParam == null)
+                if(_MXAPPaymentFolioImportParam == null)
                 {
-                    _MXAPPaymentFolioImportParam = new MXAPPaymentFolioImportParamTable((Ice.IceTableset)this);
+                    _MXAPPaymentFolioImportParam = new MXAPPaymentFolioImportParamTable(this);
                 }
                 return _MXAPPaymentFolioImportParam;
             }
@@ -50,9 +50,9 @@ namespace Erp.Tablesets
         {
             get
             {
-                if((object)_APPaymentFolioImport == null)
+                if(_APPaymentFolioImport == null)
                 {
-                    _APPaymentFolioImport = new APPaymentFolioImportTable((Ice.IceTableset)this);
+                    _APPaymentFolioImport = new APPaymentFolioImportTable(this);
                 }
                 return _APPaymentFolioImport;
             }
@@ -63,9 +63,9 @@ namespace Erp.Tablesets
         {
             get
             {
-                if((object)_PaymentXmlFile == null)
+                if(_PaymentXmlFile == null)
                 {
-                    _PaymentXmlFile = new PaymentXmlFileTable((Ice.IceTableset)this);
+                    _PaymentXmlFile = new PaymentXmlFileTable(this);
                 }
                 return _PaymentXmlFile;
             }
